@@ -22,12 +22,15 @@ namespace SnapLibrary
             // Used to draw on to the bitmap
             Graphics canvasGraph = Graphics.FromImage(canvas);
 
-            object result = Marshal.QueryInterface(Marshal.GetIUnknownForObject(pUnknown), ref UnsafeNativeMethods.IID_IViewObject, out viewPtr);
+            IntPtr unknownPtr = Marshal.GetIUnknownForObject(pUnknown);
+            object result = Marshal.QueryInterface(unknownPtr, ref UnsafeNativeMethods.IID_IViewObject, out viewPtr);
+            Marshal.Release(unknownPtr);
 
             // Drawing through IViewObject may throw, so the failure is reported before rethrowing
             try
             {
                 viewObject = Marshal.GetTypedObjectForIUnknown(viewPtr, typeof(UnsafeNativeMethods.IViewObject)) as UnsafeNativeMethods.IViewObject;
+                Marshal.Release(viewPtr);
                 // Aspect 1 asks for the content view and -1 for the whole object; the component
                 // paints through the bitmap's device context into bmpRect.
                 viewObject.Draw(1, -1, IntPtr.Zero, null, IntPtr.Zero, canvasGraph.GetHdc(), new NativeMethods.COMRECT(bmpRect), null, IntPtr.Zero, 0);

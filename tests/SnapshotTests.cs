@@ -21,7 +21,9 @@ namespace SnapLibrary
         public void RethrowsWhenComObjectOffersNoViewObject()
         {
             object com = Marshal.GetTypedObjectForIUnknown(Marshal.GetIUnknownForObject(new object()), typeof(NoViewObject));
+            int before = Marshal.Release(Marshal.GetIUnknownForObject(com));
             Assert.ThrowsAny<Exception>(() => new Snapshot().TakeSnapshot(com, new Rectangle(0, 0, 10, 10)));
+            Assert.Equal(before, Marshal.Release(Marshal.GetIUnknownForObject(com)));
         }
     }
 }
