@@ -23,7 +23,7 @@ namespace SnapLibrary
             Graphics canvasGraph = Graphics.FromImage(canvas);
 
             IntPtr unknownPtr = Marshal.GetIUnknownForObject(pUnknown);
-            object result = Marshal.QueryInterface(unknownPtr, ref UnsafeNativeMethods.IID_IViewObject, out viewPtr);
+            Marshal.QueryInterface(unknownPtr, ref UnsafeNativeMethods.IID_IViewObject, out viewPtr);
             Marshal.Release(unknownPtr);
 
             // Drawing through IViewObject may throw, so the failure is reported before rethrowing
